@@ -64,16 +64,10 @@ namespace System.Windows
     public class Application
     {
         UIElement rootVisual;
-        static Application current;
 
         public event EventHandler<StartupEventArgs> Startup;
         public event EventHandler Exit;
         public event EventHandler<ApplicationUnhandledExceptionEventArgs> UnhandledException;
-
-        public Application()
-        {
-            current = this;
-        }
 
         public UIElement RootVisual
         {

@@ -114,9 +114,10 @@ namespace P11Anagram.Tests
             Assert.Equal("Game Over !\nWords selected 10", page.txtmsg.Text);
 
             page = Start();
+            Dictionary<string, string> words = Words();
             for (int i = 0; i < 20; i++)
             {
-                page.txtanswer.Text = Words()[page.txtscramble.Text];
+                page.txtanswer.Text = words[page.txtscramble.Text];
                 page.btnGuess.OnClick();
             }
             Assert.Equal("Out of Words !\nGame Over", page.txtmsg.Text);

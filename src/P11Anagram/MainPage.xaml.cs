@@ -161,21 +161,21 @@ namespace P11Anagram
 
         private List<int> generate(int min, int max) {
 
-            List<int> rndXX = new List<int>();
+            List<int> rndlist = new List<int>();
             rndnos.Clear();
-            rndXX.Clear();
+            rndlist.Clear();
 
             Random r = new Random();
 
-            while (rndXX.Count < max - min)
+            while (rndlist.Count < max - min)
             {
                 int n = r.Next(min, max);
-                if (!rndXX.Contains(n))
+                if (!rndlist.Contains(n))
                 {
-                    rndXX.Add(n);
+                    rndlist.Add(n);
                 }
             }
-           return rndXX;
+           return rndlist;
 
         }
 

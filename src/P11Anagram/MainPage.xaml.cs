@@ -60,18 +60,18 @@ namespace P11Anagram
 
             if (curword >= howmany)
             {
-                ShowM("Game Over !" + "\nWords selected " + howmany);
+                ShowMsg("Game Over !" + "\nWords selected " + howmany);
                 return;
             }
 
             if (curword < rndnos.Count)
                 {
                     ShowPts(-5);
-                    ShowM("Answer was : " + plain);
+                    ShowMsg("Answer was : " + plain);
                     LoadXML(rndnos[curword]);
                 }             
             else
-                    ShowM("Out of Words !\nGame Over");
+                    ShowMsg("Out of Words !\nGame Over");
        }
 
         private void btnGuess_Click(object sender, RoutedEventArgs e)
@@ -79,14 +79,14 @@ namespace P11Anagram
 
             if (curword >= howmany)
             {
-                ShowM("Game Over !" + "\nWords selected " + howmany);
+                ShowMsg("Game Over !" + "\nWords selected " + howmany);
                 return;
             }
 
             if (txtanswer.Text.Trim().ToLower() == plain) { //verify guess
                 curword = curword + 1;
                 ShowPts(10);
-                ShowM("Correct !");
+                ShowMsg("Correct !");
                 txtanswer.Text = "";
 
                 if (curword < rndnos.Count)
@@ -95,11 +95,11 @@ namespace P11Anagram
                 }
                 else
                 {
-                    ShowM("Out of Words !\nGame Over");
+                    ShowMsg("Out of Words !\nGame Over");
                 }                
             }
             else
-                ShowM("In-correct !"); //wrong guess
+                ShowMsg("In-correct !"); //wrong guess
         }
 
         private void LoadXML(int n)
@@ -126,7 +126,7 @@ namespace P11Anagram
             }       
         }
 
-        private void ShowM(string txt) {
+        private void ShowMsg(string txt) {
             txtmsg.Text = txt;
 
             if(sbShowMsg.GetCurrentState().Equals(System.Windows.Media.Animation.ClockState.Active))
